@@ -1,0 +1,10 @@
+namespace ElsaBex
+{
+    /// <summary>
+    /// Has no members.
+    /// </summary>
+    public class ApplicationSettings
+    {
+
+    }
+}
