@@ -78,6 +78,7 @@ namespace ElsaBex
             this.textBox_bootLoaderVersion = new System.Windows.Forms.TextBox();
             this.button_interrupt = new System.Windows.Forms.Button();
             this.button_connect = new System.Windows.Forms.Button();
+            this.button_chipErase = new System.Windows.Forms.Button();
             this.textBox_bootLoader = new System.Windows.Forms.TextBox();
             this.tabPage_flash = new System.Windows.Forms.TabPage();
             this.flashMemoryDumpControl = new ElsaBex.MemoryDumpControl();
@@ -763,6 +764,7 @@ namespace ElsaBex
             this.groupBox_bootloader.Controls.Add(this.textBox_bootLoaderVersion);
             this.groupBox_bootloader.Controls.Add(this.button_interrupt);
             this.groupBox_bootloader.Controls.Add(this.button_connect);
+            this.groupBox_bootloader.Controls.Add(this.button_chipErase);
             this.groupBox_bootloader.Controls.Add(this.textBox_bootLoader);
             this.groupBox_bootloader.Dock = System.Windows.Forms.DockStyle.Fill;
             this.groupBox_bootloader.Location = new System.Drawing.Point(560, 105);
@@ -824,6 +826,20 @@ namespace ElsaBex
             this.toolTip.SetToolTip(this.button_connect, "Вход в режим загрузчика");
             this.button_connect.UseVisualStyleBackColor = false;
             this.button_connect.Click += new System.EventHandler(this.button_connect_Click);
+            // 
+            // button_chipErase
+            // 
+            this.button_chipErase.BackColor = System.Drawing.Color.Transparent;
+            this.button_chipErase.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.button_chipErase.ForeColor = System.Drawing.Color.Black;
+            this.button_chipErase.Location = new System.Drawing.Point(10, 117);
+            this.button_chipErase.Name = "button_chipErase";
+            this.button_chipErase.Size = new System.Drawing.Size(120, 25);
+            this.button_chipErase.TabIndex = 18;
+            this.button_chipErase.Text = "Стереть чип";
+            this.toolTip.SetToolTip(this.button_chipErase, "Стирание FLASH и EEPROM микроконтроллера");
+            this.button_chipErase.UseVisualStyleBackColor = false;
+            this.button_chipErase.Click += new System.EventHandler(this.button_chipErase_Click);
             // 
             // textBox_bootLoader
             // 
@@ -1043,6 +1059,7 @@ namespace ElsaBex
         private System.Windows.Forms.TextBox textBox_bootLoader;
 
         private System.Windows.Forms.Button button_connect;
+        private System.Windows.Forms.Button button_chipErase;
         private System.Windows.Forms.TextBox textBox_signature;
         private System.Windows.Forms.GroupBox groupBox_portSettings;
         private System.Windows.Forms.Label label3;

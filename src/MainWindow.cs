@@ -1017,6 +1017,7 @@ namespace ElsaBex
             // запуск формы настроек порта пользователя
             var serialPortSettingsForm = new SerialPortSettingsForm();
             serialPortSettingsForm.ShowDialog();
+            serialPortSettings.readFromXmlFile();
 
             comboBox_portName.Text = serialPortSettingsForm.comboBox_portName.Text;
             comboBox_baudrate.Text = serialPortSettingsForm.comboBox_baudRate.Text;

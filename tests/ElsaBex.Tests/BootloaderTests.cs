@@ -1,0 +1,176 @@
+using System;
+using System.IO;
+using System.IO.Ports;
+using System.Linq;
+using AvrBootStub;
+using ElsaBex;
+using Xunit;
+
+namespace ElsaBex.Tests
+{
+    [Collection("device")]
+    public class BootloaderTests : IDisposable
+    {
+        readonly DeviceFixture fixture;
+        readonly AvrBootDevice device;
+        readonly Device chip;
+        readonly AvrBootloader bootloader;
+        readonly SerialPort serialPort;
+        readonly string signature;
+
+        public BootloaderTests(DeviceFixture fixture)
+        {
+            this.fixture = fixture;
+            device = fixture.Device;
+            bootloader = fixture.connect(out serialPort, out signature);
+            chip = fixture.DeviceList[fixture.DeviceList.getIndex(signature)];
+        }
+
+        public void Dispose()
+        {
+            serialPort.Close();
+        }
+
+        static MemoryDump flashImage()
+        {
+            MemoryDump dump = new MemoryDump(0x20000, 0xFF);
+            dump.readFile(MemoryDumpTests.writeHex(MemoryDumpTests.FlashHex));
+            return dump;
+        }
+
+        [Fact]
+        public void connectFindsTheBootloaderAndTheChip()
+        {
+            Assert.True(bootloader.connect(19200, 19200));
+
+            string name = "", version = "", readSignature = "";
+            long pageSize = 0;
+            Assert.True(bootloader.init(ref readSignature, ref name, ref version, ref pageSize));
+            Assert.Equal("AVRBOOT", name);
+            Assert.Equal("1.0", version);
+            Assert.Equal(128, pageSize);
+            Assert.Equal("ATmega328P", chip.name);
+        }
+
+        [Fact]
+        public void programmedFlashReadsBackAndVerifies()
+        {
+            device.Flash[0x100] = 0x55;
+            MemoryDump image = flashImage();
+            int pages = 0;
+            bootloader.progressEvent += (maxValue, value) => pages++;
+
+            bootloader.eraseFlash();
+            bootloader.writeMemory(MemoryType.flash, image);
+            Assert.Equal(1, pages);
+            Assert.Equal(0x0C, device.Flash[0]);
+            Assert.Equal((byte)'!', device.Flash[0x27]);
+            Assert.Equal(0xFF, device.Flash[0x100]);
+
+            MemoryDump read = new MemoryDump(chip.flash_size, 0xFF);
+            read.setUsedRange(0, chip.flash_size - 1);
+            bootloader.readMemory(MemoryType.flash, read);
+            string saved = Path.GetTempFileName();
+            read.writeFile(saved);
+            MemoryDump reopened = new MemoryDump(0x20000, 0xFF);
+            reopened.readFile(saved);
+            Assert.Equal(0x0C, reopened.getData(0));
+            Assert.Equal(0xFF, reopened.getData(0x100));
+
+            bool[] mask;
+            MemoryDump verify = new MemoryDump(image.Size, 0xFF);
+            verify.setUsedRange(image.getRangeStart(), image.getRangeEnd());
+            bootloader.readMemory(MemoryType.flash, verify);
+            Assert.True(MemoryDump.compareData(image, verify, out mask));
+
+            device.Flash[0x10] = 0;
+            bootloader.readMemory(MemoryType.flash, verify);
+            Assert.False(MemoryDump.compareData(image, verify, out mask));
+            Assert.False(mask[0x10]);
+        }
+
+        [Fact]
+        public void programmedEepromReadsBackAndVerifies()
+        {
+            Array.Clear(device.Eeprom, 0, device.Eeprom.Length);
+            MemoryDump image = new MemoryDump(0x1000, 0xFF);
+            image.readFile(MemoryDumpTests.writeHex(":080000000102030405060708D4", ":00000001FF"));
+
+            bootloader.setPageSize(chip.eepromPageSize);
+            bootloader.eraseEeprom(chip);
+            bootloader.writeMemory(MemoryType.eeprom, image);
+            Assert.Equal(new byte[] { 1, 2, 3, 4, 5, 6, 7, 8, 0xFF }, device.Eeprom.Take(9));
+            Assert.Equal(0xFF, device.Eeprom[chip.eeprom_size - 1]);
+
+            bool[] mask;
+            MemoryDump verify = new MemoryDump(image.Size, 0xFF);
+            verify.setUsedRange(image.getRangeStart(), image.getRangeEnd());
+            bootloader.readMemory(MemoryType.eeprom, verify);
+            Assert.True(MemoryDump.compareData(image, verify, out mask));
+        }
+
+        [Fact]
+        public void addressesFrom64KAreSentWithTheThreeByteCommand()
+        {
+            // The stand-in's 32 KB flash wraps the address, so 0x10000 lands on byte 0.
+            bootloader.setAddress(0x10000);
+            bootloader.writeMemoryPage(MemoryType.flash, new byte[] { 0xA5, 0x5A });
+            Assert.Equal(0xA5, device.Flash[0]);
+        }
+    }
+
+    public class BootloaderProtocolTests : IDisposable
+    {
+        readonly VirtualPortPair ports = new VirtualPortPair("/tmp/elsabex-protocol-tests");
+        readonly SerialPort serialPort;
+        readonly FileStream deviceEnd;
+        readonly AvrBootloader bootloader;
+
+        public BootloaderProtocolTests()
+        {
+            serialPort = new SerialPort(ports.ProgramPort, 19200);
+            serialPort.ReadTimeout = 500;
+            serialPort.Open();
+            deviceEnd = new FileStream(ports.DevicePort, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite, 1);
+            bootloader = new AvrBootloader(serialPort);
+            bootloader.messageEvent += message => { };
+        }
+
+        public void Dispose()
+        {
+            serialPort.Close();
+            deviceEnd.Dispose();
+            ports.Dispose();
+        }
+
+        void reply(params byte[] bytes)
+        {
+            deviceEnd.Write(bytes, 0, bytes.Length);
+            deviceEnd.Flush();
+        }
+
+        [Fact]
+        public void wrongReplyRaisesBootloaderException()
+        {
+            reply((byte)'?');
+            Assert.Throws<BootloaderException>(() => bootloader.setAddress(0x100));
+            reply((byte)'N');
+            Assert.Throws<BootloaderException>(() => bootloader.readPageSize());
+            reply((byte)'?');
+            Assert.Throws<BootloaderException>(() => bootloader.eraseFlash());
+            Assert.Throws<BootloaderException>(() => bootloader.readName());
+        }
+
+        [Fact]
+        public void oddByteCountIsRefusedBeforeAnythingIsSent()
+        {
+            byte[] data = new byte[3];
+            Assert.Throws<BootloaderException>(() => bootloader.writeMemoryPage(MemoryType.flash, data));
+            Assert.Throws<BootloaderException>(() => bootloader.readMemoryPage(MemoryType.eeprom, ref data, 3));
+
+            reply(13);
+            bootloader.setAddress(0);
+            Assert.Equal(new[] { 'A', 0, 0 }, new[] { deviceEnd.ReadByte(), deviceEnd.ReadByte(), deviceEnd.ReadByte() });
+        }
+    }
+}

@@ -1,0 +1,190 @@
+using System;
+using System.Windows.Forms;
+using AvrBootStub;
+using ElsaBex;
+using Xunit;
+
+namespace ElsaBex.Tests
+{
+    /// <summary>
+    /// The real MainWindow against the stand-in chip, each job started from its button.
+    /// </summary>
+    [Collection("device")]
+    public class MainWindowDeviceTests : IDisposable
+    {
+        readonly AvrBootDevice device;
+        readonly MainWindow window;
+
+        public MainWindowDeviceTests(DeviceFixture fixture)
+        {
+            device = fixture.Device;
+            window = Ui.open(fixture.Ports.ProgramPort);
+        }
+
+        public void Dispose()
+        {
+            window.Dispose();
+        }
+
+        void run(string button)
+        {
+            Ui.click(window, button);
+            Ui.waitForWorker(window);
+        }
+
+        void loadFiles(string flashFile, string eepromFile)
+        {
+            Ui.get<TextBox>(window, "textBox_flashFileName").Text = flashFile;
+            Ui.get<TextBox>(window, "textBox_eepromFileName").Text = eepromFile;
+            Ui.click(window, "button_reloadFlash_Click");
+            Ui.click(window, "button_reloadEeprom_Click");
+        }
+
+        void checkAutoprogramSteps(bool flash, bool eeprom)
+        {
+            foreach (string step in new[] { "erase", "reload", "program", "verify" })
+            {
+                Ui.get<CheckBox>(window, "checkBox_" + step + "Flash").Checked = flash;
+                Ui.get<CheckBox>(window, "checkBox_" + step + "Eeprom").Checked = eeprom;
+            }
+        }
+
+        [Fact]
+        public void connectThenAutoprogramWritesAndVerifiesBothMemories()
+        {
+            Array.Clear(device.Flash, 0, device.Flash.Length);
+            Array.Clear(device.Eeprom, 0, device.Eeprom.Length);
+
+            run("button_connect_Click");
+            Assert.Equal("Выполнено успешно !", Ui.text(window, "label_result"));
+            Assert.Equal("AVRBOOT", Ui.text(window, "textBox_bootLoader"));
+            Assert.Equal("1.0", Ui.text(window, "textBox_bootLoaderVersion"));
+            Assert.Equal("ATmega328P", Ui.text(window, "textBox_devices"));
+            Assert.Equal("Oбъем памяти: 32768 Байт", Ui.text(window, "label_flashSize"));
+            Assert.Contains("Определен загрузчик AVRBOOT. ( Версия : 1.0 )", Ui.text(window, "richTextBox_messages"));
+
+            Ui.get<TextBox>(window, "textBox_flashFileName").Text = MemoryDumpTests.writeHex(MemoryDumpTests.FlashHex);
+            Ui.get<TextBox>(window, "textBox_eepromFileName").Text = MemoryDumpTests.writeHex(":080000000102030405060708D4", ":00000001FF");
+            checkAutoprogramSteps(true, true);
+            run("button_autoprogram_Click");
+
+            string log = Ui.text(window, "richTextBox_messages");
+            Assert.Equal("Выполнено успешно !", Ui.text(window, "label_result"));
+            Assert.Contains("Верификация FLASH выполнена успешно !", log);
+            Assert.Contains("Верификация EEPROM выполнена успешно !", log);
+            Assert.Equal(0x0C, device.Flash[0]);
+            Assert.Equal(0xFF, device.Flash[0x28]);
+            Assert.Equal(8, device.Eeprom[7]);
+            Assert.Equal(0xFF, device.Eeprom[8]);
+            Assert.True(Ui.get<Button>(window, "button_autoprogram").Enabled);
+        }
+
+        [Fact]
+        public void autoprogramSkipsTheUncheckedSteps()
+        {
+            Array.Clear(device.Eeprom, 0, device.Eeprom.Length);
+            Ui.get<TextBox>(window, "textBox_flashFileName").Text = MemoryDumpTests.writeHex(MemoryDumpTests.FlashHex);
+            checkAutoprogramSteps(true, false);
+
+            run("button_autoprogram_Click");
+
+            Assert.Equal("Выполнено успешно !", Ui.text(window, "label_result"));
+            Assert.Equal(0x0C, device.Flash[0]);
+            Assert.Equal(0, device.Eeprom[0]);
+            Assert.Equal(0, device.Eeprom[device.Eeprom.Length - 1]);
+        }
+
+        [Fact]
+        public void chipEraseAsksFirstAndSendsNothingOnCancel()
+        {
+            device.Flash[5] = 0;
+            device.Eeprom[5] = 0;
+
+            Assert.Equal("Очистить память микроконтроллера?", Ui.messageShownBy(() => Ui.click(window, "button_chipErase_Click"), DialogResult.Cancel));
+            Ui.waitForWorker(window);
+            Assert.Equal(0, device.Flash[5]);
+            Assert.Equal(0, device.Eeprom[5]);
+
+            Ui.messageShownBy(() => run("button_chipErase_Click"));
+            Assert.Equal("Выполнено успешно !", Ui.text(window, "label_result"));
+            Assert.Equal(0xFF, device.Flash[5]);
+            Assert.All(device.Eeprom, value => Assert.Equal(0xFF, value));
+        }
+
+        [Fact]
+        public void flashImageBeyondTheChipIsRefused()
+        {
+            device.Flash[0] = 0;
+            Ui.get<TextBox>(window, "textBox_flashFileName").Text = MemoryDumpTests.writeHex(":0280000001027B", ":00000001FF");
+            Ui.click(window, "button_reloadFlash_Click");
+
+            run("button_programFlash_Click");
+
+            Assert.Equal("Выполнено с ошибками !", Ui.text(window, "label_result"));
+            Assert.Contains("Ошибка! Недопустимый диапазон адресов!", Ui.text(window, "richTextBox_messages"));
+            Assert.Equal(0, device.Flash[0]);
+        }
+
+        [Fact]
+        public void verifyAfterEraseColoursTheDifferingBytes()
+        {
+            Ui.get<TextBox>(window, "textBox_flashFileName").Text = MemoryDumpTests.writeHex(MemoryDumpTests.FlashHex);
+            Ui.click(window, "button_reloadFlash_Click");
+            run("button_programFlash_Click");
+            run("button_verifyFlash_Click");
+            Assert.Equal("Выполнено успешно !", Ui.text(window, "label_result"));
+
+            device.Flash[0x11] = 0xFF;
+            run("button_verifyFlash_Click");
+            Assert.Equal("Выполнено с ошибками !", Ui.text(window, "label_result"));
+            Assert.False(Ui.get<Results>(window, "results").flashVerifyMask[0x11]);
+
+            run("button_readFlash_Click");
+            Assert.Equal(32767, Ui.get<MemoryDump>(window, "flashDump").getRangeEnd());
+            Assert.Equal(0xFF, Ui.get<MemoryDump>(window, "flashDump").getData(0x11));
+        }
+
+        [Fact]
+        public void cancelStopsBetweenPagesAndTheNextOperationRuns()
+        {
+            Array.Clear(device.Flash, 0, device.Flash.Length);
+            string[] lines = new string[65];
+            for (int i = 0; i < 64; i++)
+                lines[i] = ":10" + (i * 16).ToString("X4") + "00" + new string('1', 32) + ((byte)(-(16 + (i * 16 >> 8) + (i * 16 & 0xFF) + 16 * 0x11))).ToString("X2");
+            lines[64] = ":00000001FF";
+            Ui.get<TextBox>(window, "textBox_flashFileName").Text = MemoryDumpTests.writeHex(lines);
+            Ui.click(window, "button_reloadFlash_Click");
+            AvrBootloader bootloader = Ui.get<AvrBootloader>(window, "avrBootLoader");
+            AvrBootloader.progressDelegate cancelAtSecondPage = (maxValue, value) => bootloader.interruptFlag |= value == 1;
+            bootloader.progressEvent += cancelAtSecondPage;
+
+            run("button_programFlash_Click");
+            bootloader.progressEvent -= cancelAtSecondPage;
+
+            Assert.Equal("Выполнение прервано пользователем !", Ui.text(window, "label_result"));
+            Assert.Equal(0x11, device.Flash[255]);
+            Assert.Equal(0xFF, device.Flash[256]);
+
+            run("button_connect_Click");
+            Assert.Equal("Выполнено успешно !", Ui.text(window, "label_result"));
+        }
+
+        [Fact]
+        public void missingPortOrSilentDeviceEndsWithAnErrorInTheLog()
+        {
+            new SerialPortSettings { PortName = "/tmp/elsabex-no-such-port" }.writeToXmlFile();
+            run("button_connect_Click");
+            Assert.Equal("Выполнено с ошибками !", Ui.text(window, "label_result"));
+            Assert.True(Ui.get<Button>(window, "button_connect").Enabled);
+
+            using (VirtualPortPair silent = new VirtualPortPair("/tmp/elsabex-silent"))
+            {
+                new SerialPortSettings { PortName = silent.ProgramPort, ReadTimeout = 200 }.writeToXmlFile();
+                run("button_readFlash_Click");
+            }
+            Assert.Equal("Выполнено с ошибками !", Ui.text(window, "label_result"));
+            Assert.Contains("Ошибка инициализации микроконтроллера !", Ui.text(window, "richTextBox_messages"));
+            Assert.True(Ui.get<Button>(window, "button_readFlash").Enabled);
+        }
+    }
+}
