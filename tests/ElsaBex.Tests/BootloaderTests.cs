@@ -53,40 +53,20 @@ namespace ElsaBex.Tests
         }
 
         [Fact]
-        public void programmedFlashReadsBackAndVerifies()
+        public void flashImageIsProgrammedPageByPage()
         {
             device.Flash[0x100] = 0x55;
-            MemoryDump image = flashImage();
             int pages = 0;
             bootloader.progressEvent += (maxValue, value) => pages++;
 
             bootloader.eraseFlash();
-            bootloader.writeMemory(MemoryType.flash, image);
+            bootloader.writeMemory(MemoryType.flash, flashImage());
+
             Assert.Equal(1, pages);
             Assert.Equal(0x0C, device.Flash[0]);
             Assert.Equal((byte)'!', device.Flash[0x27]);
+            Assert.Equal(0xFF, device.Flash[0x28]);
             Assert.Equal(0xFF, device.Flash[0x100]);
-
-            MemoryDump read = new MemoryDump(chip.flash_size, 0xFF);
-            read.setUsedRange(0, chip.flash_size - 1);
-            bootloader.readMemory(MemoryType.flash, read);
-            string saved = Path.GetTempFileName();
-            read.writeFile(saved);
-            MemoryDump reopened = new MemoryDump(0x20000, 0xFF);
-            reopened.readFile(saved);
-            Assert.Equal(0x0C, reopened.getData(0));
-            Assert.Equal(0xFF, reopened.getData(0x100));
-
-            bool[] mask;
-            MemoryDump verify = new MemoryDump(image.Size, 0xFF);
-            verify.setUsedRange(image.getRangeStart(), image.getRangeEnd());
-            bootloader.readMemory(MemoryType.flash, verify);
-            Assert.True(MemoryDump.compareData(image, verify, out mask));
-
-            device.Flash[0x10] = 0;
-            bootloader.readMemory(MemoryType.flash, verify);
-            Assert.False(MemoryDump.compareData(image, verify, out mask));
-            Assert.False(mask[0x10]);
         }
 
         [Fact]
@@ -107,15 +87,6 @@ namespace ElsaBex.Tests
             verify.setUsedRange(image.getRangeStart(), image.getRangeEnd());
             bootloader.readMemory(MemoryType.eeprom, verify);
             Assert.True(MemoryDump.compareData(image, verify, out mask));
-        }
-
-        [Fact]
-        public void addressesFrom64KAreSentWithTheThreeByteCommand()
-        {
-            // The stand-in's 32 KB flash wraps the address, so 0x10000 lands on byte 0.
-            bootloader.setAddress(0x10000);
-            bootloader.writeMemoryPage(MemoryType.flash, new byte[] { 0xA5, 0x5A });
-            Assert.Equal(0xA5, device.Flash[0]);
         }
     }
 
@@ -159,6 +130,14 @@ namespace ElsaBex.Tests
             reply((byte)'?');
             Assert.Throws<BootloaderException>(() => bootloader.eraseFlash());
             Assert.Throws<BootloaderException>(() => bootloader.readName());
+        }
+
+        [Fact]
+        public void addressesFrom64KAreSentWithTheThreeByteCommand()
+        {
+            reply(13);
+            bootloader.setAddress(0x012345);
+            Assert.Equal(new[] { 'H', 0x01, 0x23, 0x45 }, new[] { deviceEnd.ReadByte(), deviceEnd.ReadByte(), deviceEnd.ReadByte(), deviceEnd.ReadByte() });
         }
 
         [Fact]

@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Windows.Forms;
 using AvrBootStub;
 using ElsaBex;
@@ -30,14 +31,6 @@ namespace ElsaBex.Tests
         {
             Ui.click(window, button);
             Ui.waitForWorker(window);
-        }
-
-        void loadFiles(string flashFile, string eepromFile)
-        {
-            Ui.get<TextBox>(window, "textBox_flashFileName").Text = flashFile;
-            Ui.get<TextBox>(window, "textBox_eepromFileName").Text = eepromFile;
-            Ui.click(window, "button_reloadFlash_Click");
-            Ui.click(window, "button_reloadEeprom_Click");
         }
 
         void checkAutoprogramSteps(bool flash, bool eeprom)
@@ -126,7 +119,7 @@ namespace ElsaBex.Tests
         }
 
         [Fact]
-        public void verifyAfterEraseColoursTheDifferingBytes()
+        public void verifyColoursTheDifferingBytesAndReadShowsTheChip()
         {
             Ui.get<TextBox>(window, "textBox_flashFileName").Text = MemoryDumpTests.writeHex(MemoryDumpTests.FlashHex);
             Ui.click(window, "button_reloadFlash_Click");
@@ -140,22 +133,37 @@ namespace ElsaBex.Tests
             Assert.False(Ui.get<Results>(window, "results").flashVerifyMask[0x11]);
 
             run("button_readFlash_Click");
-            Assert.Equal(32767, Ui.get<MemoryDump>(window, "flashDump").getRangeEnd());
-            Assert.Equal(0xFF, Ui.get<MemoryDump>(window, "flashDump").getData(0x11));
+            MemoryDump read = Ui.get<MemoryDump>(window, "flashDump");
+            Assert.Equal(32767, read.getRangeEnd());
+            string saved = Path.GetTempFileName();
+            read.writeFile(saved);
+            MemoryDump reopened = new MemoryDump(0x20000, 0xFF);
+            reopened.readFile(saved);
+            Assert.Equal(0x0C, reopened.getData(0));
+            Assert.Equal(0xFF, reopened.getData(0x11));
+            Assert.Equal(32767, reopened.getRangeEnd());
         }
 
         [Fact]
         public void cancelStopsBetweenPagesAndTheNextOperationRuns()
         {
             Array.Clear(device.Flash, 0, device.Flash.Length);
-            string[] lines = new string[65];
-            for (int i = 0; i < 64; i++)
-                lines[i] = ":10" + (i * 16).ToString("X4") + "00" + new string('1', 32) + ((byte)(-(16 + (i * 16 >> 8) + (i * 16 & 0xFF) + 16 * 0x11))).ToString("X2");
-            lines[64] = ":00000001FF";
-            Ui.get<TextBox>(window, "textBox_flashFileName").Text = MemoryDumpTests.writeHex(lines);
+            MemoryDump image = new MemoryDump(0x20000, 0x11);
+            image.setUsedRange(0, 1023);
+            string imageFile = Path.GetTempFileName();
+            image.writeFile(imageFile);
+            Ui.get<TextBox>(window, "textBox_flashFileName").Text = imageFile;
             Ui.click(window, "button_reloadFlash_Click");
             AvrBootloader bootloader = Ui.get<AvrBootloader>(window, "avrBootLoader");
-            AvrBootloader.progressDelegate cancelAtSecondPage = (maxValue, value) => bootloader.interruptFlag |= value == 1;
+            // Cancel is pressed after the second page; the empty Invoke returns once the flag that
+            // the button posts has been set.
+            AvrBootloader.progressDelegate cancelAtSecondPage = (maxValue, value) =>
+            {
+                if (value != 1)
+                    return;
+                window.Invoke(new Action(() => Ui.click(window, "button_interrupt_Click")));
+                window.Invoke(new Action(() => { }));
+            };
             bootloader.progressEvent += cancelAtSecondPage;
 
             run("button_programFlash_Click");
