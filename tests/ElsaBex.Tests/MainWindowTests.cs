@@ -11,13 +11,13 @@ namespace ElsaBex.Tests
         [Fact]
         public void windowOpensWithPortsBaudRatesSavedSettingsAndChips()
         {
-            using (MainWindow window = Ui.open("/dev/ttyS7"))
+            using (MainWindow window = Ui.open("/dev/ttyS7", 38400))
             {
                 ComboBox portNames = Ui.get<ComboBox>(window, "comboBox_portName");
                 ComboBox baudrates = Ui.get<ComboBox>(window, "comboBox_baudrate");
                 Assert.Equal(SerialPort.GetPortNames().Length, portNames.Items.Count);
                 Assert.Equal(7, baudrates.Items.Count);
-                Assert.Equal("19200", baudrates.Text);
+                Assert.Equal("38400", baudrates.Text);
 
                 Ui.get<TextBox>(window, "textBox_signature").Text = "1E9502";
                 Assert.Equal("ATmega32", Ui.text(window, "textBox_devices"));

@@ -17,14 +17,15 @@ namespace ElsaBex.Tests
         const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
 
         /// <summary>
-        /// Opens the window in the test output folder, with the given port saved and no images
-        /// remembered from an earlier start.
+        /// Opens the window in the test output folder, with the given port settings saved and no
+        /// images remembered from an earlier start.
         /// </summary>
-        public static MainWindow open(string portName)
+        public static MainWindow open(string portName, int baudrate = 19200)
         {
             Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
             SerialPortSettings settings = new SerialPortSettings();
             settings.PortName = portName;
+            settings.Baudrate = baudrate;
             settings.writeToXmlFile();
             ElsaBex.Properties.Settings.Default.flashFileName = "";
             ElsaBex.Properties.Settings.Default.eepromFileName = "";
