@@ -11,16 +11,14 @@ namespace ElsaBex.Tests
     [Collection("device")]
     public class BootloaderTests : IDisposable
     {
-        readonly DeviceFixture fixture;
         readonly AvrBootDevice device;
         readonly Device chip;
         readonly AvrBootloader bootloader;
         readonly SerialPort serialPort;
-        readonly string signature;
 
         public BootloaderTests(DeviceFixture fixture)
         {
-            this.fixture = fixture;
+            string signature;
             device = fixture.Device;
             bootloader = fixture.connect(out serialPort, out signature);
             chip = fixture.DeviceList[fixture.DeviceList.getIndex(signature)];
@@ -29,13 +27,6 @@ namespace ElsaBex.Tests
         public void Dispose()
         {
             serialPort.Close();
-        }
-
-        static MemoryDump flashImage()
-        {
-            MemoryDump dump = new MemoryDump(0x20000, 0xFF);
-            dump.readFile(MemoryDumpTests.writeHex(MemoryDumpTests.FlashHex));
-            return dump;
         }
 
         [Fact]
@@ -56,11 +47,13 @@ namespace ElsaBex.Tests
         public void flashImageIsProgrammedPageByPage()
         {
             device.Flash[0x100] = 0x55;
+            MemoryDump image = new MemoryDump(0x20000, 0xFF);
+            image.readFile(MemoryDumpTests.writeHex(MemoryDumpTests.FlashHex));
             int pages = 0;
             bootloader.progressEvent += (maxValue, value) => pages++;
 
             bootloader.eraseFlash();
-            bootloader.writeMemory(MemoryType.flash, flashImage());
+            bootloader.writeMemory(MemoryType.flash, image);
 
             Assert.Equal(1, pages);
             Assert.Equal(0x0C, device.Flash[0]);
