@@ -439,11 +439,10 @@ namespace ElsaBex
             return false;
         }
 
-        public bool readExtendedFuseBits(long bits)
+        public bool readExtendedFuseBits(out long bits)
         {
 
             sendByte('Q');
-            // bits is passed by value, so the byte read here never reaches the caller.
             bits = getByte();
             return true;
         }

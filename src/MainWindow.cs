@@ -274,7 +274,16 @@ namespace ElsaBex
             {
                 flashDump = new MemoryDump(FLASH_MAX_SIZE, 0xFF);
                 textBox_flashFileName.Text = openFileDialog.FileName;
-                flashDump.readFile(openFileDialog.FileName);
+                try
+                {
+                    flashDump.readFile(openFileDialog.FileName);
+                }
+                catch (BootloaderException ex)
+                {
+                    var Messageform = new MessageForm(ex.Message, "Внимание !", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    Messageform.ShowDialog();
+                    return;
+                }
                 flashMemoryDumpControl.load(flashDump);
                 flashMemoryDumpControl.Caption = textBox_devices.Text.ToUpper() + " ( " + openFileDialog.FileName + " )";
 
@@ -286,13 +295,28 @@ namespace ElsaBex
 
         private void button_saveFlash_Click(object sender, EventArgs e)
         {
+            if (flashDump == null)
+            {
+                var Messageform = new MessageForm("Не загружен файл прошивки FLASH !", "Внимание !", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                Messageform.ShowDialog();
+                return;
+            }
+
             SaveFileDialog saveFileDialog = new SaveFileDialog();
             saveFileDialog.Filter = "AVR Flash files(*.hex)|*.hex|All files(*.*)|*.*";
             saveFileDialog.RestoreDirectory = true;
 
             if (saveFileDialog.ShowDialog() == DialogResult.OK)
             {
-                flashDump.writeFile(saveFileDialog.FileName);
+                try
+                {
+                    flashDump.writeFile(saveFileDialog.FileName);
+                }
+                catch (BootloaderException ex)
+                {
+                    var Messageform = new MessageForm(ex.Message, "Внимание !", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    Messageform.ShowDialog();
+                }
             }
         }
 
@@ -306,7 +330,16 @@ namespace ElsaBex
             {
                 eepromDump = new MemoryDump(EEPROM_MAX_SIZE, 0xFF);
                 textBox_eepromFileName.Text = openFileDialog.FileName;
-                eepromDump.readFile(openFileDialog.FileName);
+                try
+                {
+                    eepromDump.readFile(openFileDialog.FileName);
+                }
+                catch (BootloaderException ex)
+                {
+                    var Messageform = new MessageForm(ex.Message, "Внимание !", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    Messageform.ShowDialog();
+                    return;
+                }
                 eepromMemoryDumpControl.load(eepromDump);
                 eepromMemoryDumpControl.Caption = textBox_devices.Text.ToUpper() + " ( " + openFileDialog.FileName + " )";
 
@@ -318,13 +351,28 @@ namespace ElsaBex
 
         private void button_saveEeprom_Click(object sender, EventArgs e)
         {
+            if (eepromDump == null)
+            {
+                var Messageform = new MessageForm("Не загружен файл прошивки EEPROM !", "Внимание !", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                Messageform.ShowDialog();
+                return;
+            }
+
             SaveFileDialog saveFileDialog = new SaveFileDialog();
             saveFileDialog.Filter = "AVR Eeprom files(*.eep)|*.eep|All files(*.*)|*.*";
             saveFileDialog.RestoreDirectory = true;
 
             if (saveFileDialog.ShowDialog() == DialogResult.OK)
             {
-                eepromDump.writeFile(saveFileDialog.FileName);
+                try
+                {
+                    eepromDump.writeFile(saveFileDialog.FileName);
+                }
+                catch (BootloaderException ex)
+                {
+                    var Messageform = new MessageForm(ex.Message, "Внимание !", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    Messageform.ShowDialog();
+                }
             }
         }                
 
@@ -593,11 +641,12 @@ namespace ElsaBex
                         // проверка, если микроконтроллер с полученной сигнатурой в базе данных, 
                         // то присвоение значения ее свойству signature
                         //
-                        index = deviceList.getIndex(results.signature);
+                        int found = deviceList.getIndex(results.signature);
                         // An unknown signature leaves index at 0 and does not update the signature
                         // box, so the device fields stay empty.
-                        if (index != -1)
+                        if (found != -1)
                         {
+                            index = found;
                             this.BeginInvoke(new Action(() =>
                             {
                                 // Setting this text raises textBox_signature_TextChanged on the UI
@@ -717,25 +766,23 @@ namespace ElsaBex
                     // not changed while the buttons are disabled.
                     case AvrBootloader.Operations.autoprogram:
 
+                        if (checkBox_programFlash.Checked && flashDump.getRangeEnd() >= deviceList.ElementAt(index).flash_size)
+                        {
+                            this.BeginInvoke(new Action(() =>
+                            {
+                                richTextBox_messages.Text += "Ошибка! Недопустимый диапазон адресов!";
+                            }));
+                            results.lastOperationOK = false;
+                            // This break leaves the whole autoprogram case, so when the flash
+                            // range check fails flash is not erased and none of the steps run.
+                            break;
+                        }
+
                         if (checkBox_eraseFlash.Checked)
                             avrBootLoader.eraseFlash();
 
                         if (checkBox_programFlash.Checked)
-                        {
-                            if (flashDump.getRangeEnd() >= deviceList.ElementAt(index).flash_size)
-                            {
-                                this.BeginInvoke(new Action(() =>
-                                {
-                                    richTextBox_messages.Text += "Ошибка! Недопустимый диапазон адресов!";
-                                }));
-                                results.lastOperationOK = false;
-                                // This break leaves the whole autoprogram case, so when the flash
-                                // range check fails none of the later flash or EEPROM steps run.
-                                break;
-                            }
-
                             avrBootLoader.writeMemory(MemoryType.flash, flashDump);
-                        }
 
                         if (checkBox_verifyFlash.Checked)
                         {
@@ -832,6 +879,7 @@ namespace ElsaBex
             }
             catch (Exception ex)
             {
+                results.lastOperationOK = false;
                 updateRichTextBoxMessage(ex.Message);
             }
             finally

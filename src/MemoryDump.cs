@@ -108,9 +108,10 @@ namespace ElsaBex
             start = size;
             end = 0;
 
+            StreamReader sr = null;
             try
             {
-                StreamReader sr = new StreamReader(filename);
+                sr = new StreamReader(filename);
 
                 while (!sr.EndOfStream)
                 {
@@ -170,6 +171,10 @@ namespace ElsaBex
                 // generic message.
                 throw new BootloaderException("Ошибка чтения файла");
             }
+            finally
+            {
+                if (sr != null) sr.Close();
+            }
         }
 
         protected void writeRecord(System.IO.StreamWriter writer, HexRecord recp)
@@ -215,17 +220,19 @@ namespace ElsaBex
             recp.data = new byte[16];
 
 
+            StreamWriter writer = null;
             try
             {
-                StreamWriter writer = new StreamWriter(filename);
+                writer = new StreamWriter(filename);
 
                 recp.length = 2;
                 recp.offset = 0;
-                recp.type = 2;
-                recp.data[1] = 0;
                 // Segment record value is base >> 4, and its high byte is base >> 12; data[1]
-                // stays 0 because the base is a multiple of 64 KB.
-                recp.data[0] = (byte)(tempoffset >> 12);
+                // stays 0 because the base is a multiple of 64 KB. A segment reaches only below
+                // 1 MB, so from there on an extended linear address record carries base >> 16.
+                recp.type = (byte)(tempoffset < 0x100000 ? 2 : 4);
+                recp.data[1] = (byte)(tempoffset >> (recp.type == 2 ? 4 : 16));
+                recp.data[0] = (byte)(tempoffset >> (recp.type == 2 ? 12 : 24));
 
                 writeRecord(writer, recp);
 
@@ -259,9 +266,9 @@ namespace ElsaBex
 
                         recp.length = 2;
                         recp.offset = 0;
-                        recp.type = 2;
-                        recp.data[0] = (byte)(tempoffset >> 12);
-                        recp.data[1] = 0;
+                        recp.type = (byte)(tempoffset < 0x100000 ? 2 : 4);
+                        recp.data[0] = (byte)(tempoffset >> (recp.type == 2 ? 12 : 24));
+                        recp.data[1] = (byte)(tempoffset >> (recp.type == 2 ? 4 : 16));
 
                         writeRecord(writer, recp);
                     }
@@ -277,13 +284,19 @@ namespace ElsaBex
                 writer.Close();
             }
             catch (Exception)
-            { }
+            {
+                throw new BootloaderException("Ошибка записи файла");
+            }
+            finally
+            {
+                if (writer != null) writer.Close();
+            }
         }
 
         public void setUsedRange(long start, long end)
         {
             // start == size is the value left by readFile when no data record was read.
-            if (start == end || start == size)
+            if (start == size)
                 throw new BootloaderException("Данные в текущем файле отсутствуют!");
 
             if (start < 0 || end > size || start > end)

@@ -134,6 +134,16 @@ namespace ElsaBex.Tests
         }
 
         [Fact]
+        public void extendedFuseByteReachesTheCaller()
+        {
+            reply(0xFD);
+            long bits;
+            Assert.True(bootloader.readExtendedFuseBits(out bits));
+            Assert.Equal('Q', deviceEnd.ReadByte());
+            Assert.Equal(0xFD, bits);
+        }
+
+        [Fact]
         public void oddByteCountIsRefusedBeforeAnythingIsSent()
         {
             byte[] data = new byte[3];

@@ -116,6 +116,25 @@ namespace ElsaBex.Tests
             Assert.Equal("Выполнено с ошибками !", Ui.text(window, "label_result"));
             Assert.Contains("Ошибка! Недопустимый диапазон адресов!", Ui.text(window, "richTextBox_messages"));
             Assert.Equal(0, device.Flash[0]);
+
+            checkAutoprogramSteps(false, false);
+            Ui.get<CheckBox>(window, "checkBox_eraseFlash").Checked = true;
+            Ui.get<CheckBox>(window, "checkBox_programFlash").Checked = true;
+            run("button_autoprogram_Click");
+
+            Assert.Equal("Выполнено с ошибками !", Ui.text(window, "label_result"));
+            Assert.Equal(0, device.Flash[0]);
+        }
+
+        [Fact]
+        public void autoprogramWithNoFlashImageEndsWithErrors()
+        {
+            checkAutoprogramSteps(false, false);
+            Ui.get<CheckBox>(window, "checkBox_programFlash").Checked = true;
+
+            run("button_autoprogram_Click");
+
+            Assert.Equal("Выполнено с ошибками !", Ui.text(window, "label_result"));
         }
 
         [Fact]

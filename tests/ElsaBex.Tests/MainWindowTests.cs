@@ -100,6 +100,8 @@ namespace ElsaBex.Tests
                 Assert.Equal("Не загружен файл прошивки FLASH !", Ui.messageShownBy(() => Ui.click(window, "button_verifyFlash_Click")));
                 Assert.Equal("Не загружен файл прошивки EEPROM !", Ui.messageShownBy(() => Ui.click(window, "button_writeEeprom_Click")));
                 Assert.Equal("Не загружен файл прошивки EEPROM !", Ui.messageShownBy(() => Ui.click(window, "button_verifyEeprom_Click")));
+                Assert.Equal("Не загружен файл прошивки FLASH !", Ui.messageShownBy(() => Ui.click(window, "button_saveFlash_Click")));
+                Assert.Equal("Не загружен файл прошивки EEPROM !", Ui.messageShownBy(() => Ui.click(window, "button_saveEeprom_Click")));
                 Assert.True(Ui.get<Button>(window, "button_connect").Enabled);
             }
         }

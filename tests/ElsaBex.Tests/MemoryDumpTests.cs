@@ -89,10 +89,28 @@ namespace ElsaBex.Tests
             Assert.Equal(0x10007, reopened.getRangeEnd());
             Assert.Equal(0x12, reopened.getData(0xFFFF));
             Assert.Equal(0x34, reopened.getData(0x10000));
+
+            // A segment record reaches below 1 MB only; data from there on keeps its address too.
+            MemoryDump high = new MemoryDump(0x100100, 0xFF);
+            high.setData(0x100010, 0x56);
+            high.setUsedRange(0x100010, 0x100011);
+            high.writeFile(saved);
+            reopened = new MemoryDump(0x100100, 0xFF);
+            reopened.readFile(saved);
+
+            Assert.Equal(0x100010, reopened.getRangeStart());
+            Assert.Equal(0x56, reopened.getData(0x100010));
+        }
+
+        [Fact]
+        public void imageWithNoDataIsNotSavedAsIfWritten()
+        {
+            MemoryDump empty = readHex(FLASH_MAX_SIZE, ":00000001FF");
+
+            Assert.Throws<BootloaderException>(() => empty.writeFile(Path.GetTempFileName()));
         }
 
         [Theory]
-        [InlineData(5, 5)]        // empty
         [InlineData(256, 256)]    // start left at size by a file with no data
         [InlineData(-1, 10)]
         [InlineData(0, 257)]
